@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using SyneRio.BarcodeWrapper;
 
 namespace SyneRio.bcWebCam {
-	// Recognition type for extended options
-	public enum RecognitionType {rtL, rtP, rtD};
-
 	public partial class FormBarcodeOptionsExtended : Form {
 		private AppData m_appData;
 		private RecognitionType m_RecType;

@@ -172,6 +172,7 @@ namespace SyneRio.bcWebCam {
             this.buttonInternetUpdate.Name = "buttonInternetUpdate";
             this.helpProvider.SetShowHelp(this.buttonInternetUpdate, ((bool)(resources.GetObject("buttonInternetUpdate.ShowHelp"))));
             this.buttonInternetUpdate.UseVisualStyleBackColor = true;
+            this.buttonInternetUpdate.Click += new System.EventHandler(this.buttonInternetUpdate_Click);
             // 
             // checkBoxInternetUpdate
             // 
