@@ -183,23 +183,47 @@ namespace SyneRio.bcWebCam.Tests
         }
 
         [Fact]
-        public void StopAndStartReleaseAndReopenTheCamera()
+        public void StopHoldsTheScanAndStartTakesItUpAgain()
         {
-            TestEnv.Cameras(TestEnv.Draw(BarcodeFormat.EAN_13, Ean));
-            AppData appData = ClipboardSettings("Cam1");
+            string cams = TestEnv.Cameras(TestEnv.Draw(BarcodeFormat.EAN_13, Ean));
+            ClipboardSettings("Cam1");
 
             using (FormMain form = new FormMain())
             {
                 Button action = TestEnv.Find<Button>(form, "buttonAction");
                 form.Show();
-                Assert.True(TestEnv.PumpUntil(() => action.Text == "Stop"));
+                Assert.True(TestEnv.PumpUntil(() => LabelText(form) == Ean));
 
                 action.PerformClick();
                 Assert.Equal("Start", action.Text);
+                TestEnv.Blank().Save(Path.Combine(cams, "Cam1.png"));
+                Assert.False(TestEnv.PumpUntil(() => LabelText(form) != Ean, 1000));
+
                 action.PerformClick();
                 Assert.Equal("Stop", action.Text);
+                Assert.True(TestEnv.PumpUntil(() => LabelText(form) == "No barcode"));
                 form.Close();
             }
+        }
+
+        [Fact]
+        public void ACameraThatFailsToStartShowsTheDeviceInitError()
+        {
+            string cams = TestEnv.Cameras();
+            File.WriteAllText(Path.Combine(cams, "Cam1.png"), "not a picture");
+            ClipboardSettings("Cam1");
+            List<string> messages = new List<string>();
+
+            using (TestEnv.CloseMessageBoxes(messages))
+            using (FormMain form = new FormMain())
+            {
+                form.Show();
+                Assert.True(TestEnv.PumpUntil(() => messages.Count == 1));
+                Assert.Equal("Start", TestEnv.Find<Button>(form, "buttonAction").Text);
+                form.Close();
+            }
+
+            Assert.StartsWith("Webcam error: ", messages[0]);
         }
     }
 }
@@ -221,17 +245,17 @@ namespace SyneRio.bcWebCam.Tests
             using (Form target = new Form())
             using (FormMain form = new FormMain())
             {
-                TextBox first = new TextBox { Location = new Point(10, 10), Multiline = true, AcceptsTab = true };
-                target.Controls.Add(first);
+                TextBox textBox = new TextBox { Location = new Point(10, 10), Multiline = true, AcceptsTab = true };
+                target.Controls.Add(textBox);
                 form.Show();
                 target.Show();
                 target.Activate();
-                first.Focus();
+                textBox.Focus();
 
                 // Under Mono the postfix key may land before the code's characters.
-                Assert.True(TestEnv.PumpUntil(() => first.Text.Length == 7));
-                Assert.Contains("AB12CD", first.Text);
-                Assert.Contains("\t", first.Text);
+                Assert.True(TestEnv.PumpUntil(() => textBox.Text.Length == 7));
+                Assert.Contains("AB12CD", textBox.Text);
+                Assert.Contains("\t", textBox.Text);
                 form.Close();
             }
         }
