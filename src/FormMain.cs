@@ -56,7 +56,6 @@ namespace SyneRio.bcWebCam {
             try {
                 m_appData.Cam = new CamCapture(m_appData.CamDevice.ID, m_appData.CaptureWidth, m_appData.CaptureHeight);
             } catch (Exception) {
-                m_appData.Cam = null;
                 MessageBox.Show(this, m_appData.ResManager.GetString("FormMain_msgBox_DeviceInitError_Text"), m_appData.ResManager.GetString("FormMain_msgBox_DeviceInitError_Caption"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
