@@ -41,8 +41,8 @@ namespace SyneRio.bcWebCam {
 		} // SetControls
 
 		/// <summary>
-		/// Every box is parsed, enabled or not. Empty, non-numeric or out-of-int-range text makes
-		/// int.Parse throw, and fields assigned before the failing box keep their new values.
+		/// Every box is parsed, enabled or not. buttonOK_Click has already checked that each one
+		/// holds a whole number, so nothing is assigned unless all of them parse.
 		/// </summary>
 		private void SaveControls() {
 			m_bc_current.LightMargin = int.Parse(textBoxLightmargin.Text);
@@ -60,7 +60,17 @@ namespace SyneRio.bcWebCam {
 		} // buttonCancel_Click
 
 		private void buttonOK_Click(object sender, EventArgs e) {
-			// Values are written before closing, so if parsing throws, the dialog stays open.
+			// A box that doesn't hold a whole number gets the focus and the dialog stays open,
+			// with nothing written.
+			int value;
+			foreach (TextBox textBox in new TextBox[] { textBoxLightmargin, textBoxMaxHeight, textBoxMaxNoVal, textBoxMinHeight,
+					textBoxPercent, textBoxScanDistance, textBoxScanDistanceBarcode, textBoxTolerance }) {
+				if (!int.TryParse(textBox.Text, out value)) {
+					textBox.Focus();
+					textBox.SelectAll();
+					return;
+				}
+			}
 			SaveControls();
 			this.Close();
 		} // buttonOK_Click

@@ -350,7 +350,7 @@ namespace SyneRio.bcWebCam
                     {
                         IntPtr PPointer = Win32.GlobalLock((IntPtr) bcResult.sBC_2DimRes.hBC_2DimRes);
                         sBarcode = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(PPointer);
-                        Win32.GlobalUnlock(PPointer);
+                        Win32.GlobalUnlock((IntPtr) bcResult.sBC_2DimRes.hBC_2DimRes);
                     }
 
                     j++;

@@ -95,6 +95,23 @@ namespace SyneRio.bcWebCam.Tests
             Assert.Equal(BC_Types.CODE39, new BarcodeData(TestEnv.Reopen(), "BarcodeL").Type);
         }
 
+        [Fact]
+        public void AnEmptyBoxKeepsTheExtendedDialogOpenAndWritesNothing()
+        {
+            BarcodeData bcData = new BarcodeData(TestEnv.FreshAppData(), "BarcodeL");
+
+            using (FormBarcodeOptionsExtended form = new FormBarcodeOptionsExtended(TestEnv.Reopen(), bcData, RecognitionType.rtL))
+            {
+                form.Show();
+                TestEnv.Find<TextBox>(form, "textBoxLightmargin").Text = "7";
+                TestEnv.Find<TextBox>(form, "textBoxMaxHeight").Text = "";
+                TestEnv.Find<Button>(form, "buttonOK").PerformClick();
+                Assert.True(form.Visible);
+            }
+
+            Assert.Equal(18, bcData.LightMargin);
+        }
+
         [Theory]
         [InlineData(RecognitionType.rtL, "BarcodeL", "11111111", "18,400,10,15,100,15,3,20")]
         [InlineData(RecognitionType.rtP, "BarcodeP", "01010100", "4,1000,1,15,100,10,1,1")]
