@@ -114,7 +114,7 @@ namespace SyneRio.bcWebCam
             this.IniFileQRCode = Path.GetDirectoryName(Application.ExecutablePath) + "\\qsbc.q";
 
             //Set BarcodeWrapper
-            StringBuilder sbVersion = new StringBuilder(20);;
+            StringBuilder sbVersion = new StringBuilder(20);
             // When the library call fails, BcVersion stays an empty string.
             try
             {
@@ -152,14 +152,14 @@ namespace SyneRio.bcWebCam
         private string GetLicFileKey()
         {
             String line = "";
-            String sFilePath2 = Path.GetDirectoryName(Application.ExecutablePath) + "\\qsbc.lic";
+            String sLicFilePath = Path.GetDirectoryName(Application.ExecutablePath) + "\\qsbc.lic";
 
-            if (File.Exists(sFilePath2))
+            if (File.Exists(sLicFilePath))
             {
                 try
                 {
                     // Open the file to read from.
-                    using (StreamReader sr = new StreamReader(sFilePath2))
+                    using (StreamReader sr = new StreamReader(sLicFilePath))
                     {
                         line = sr.ReadLine();
                         sr.Close();

@@ -90,8 +90,8 @@ namespace SyneRio.bcWebCam
 
 				//Determine current version
 				string[] arrModulesS = sVersion.Split('.');
-				string sVersionS = Application.ProductVersion;
-				string[] arrModulesC = sVersionS.Split('.');
+				string sVersionC = Application.ProductVersion;
+				string[] arrModulesC = sVersionC.Split('.');
 
 				//comparison 
 				if (int.Parse(arrModulesS[0]) > int.Parse(arrModulesC[0]) ||
