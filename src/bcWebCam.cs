@@ -323,7 +323,6 @@ namespace SyneRio.bcWebCam
             }
             catch
             {
-                iReadRes = int.MaxValue;
                 return "";
             }
 
@@ -348,8 +347,8 @@ namespace SyneRio.bcWebCam
                     if ((bcResult.iBC_Type == 256) || (bcResult.iBC_Type == 4096) || 
                         (bcResult.iBC_Type == 67108864) || (bcResult.iBC_Type == 134217728))
                     {
-                        IntPtr PPointer = Win32.GlobalLock((IntPtr) bcResult.sBC_2DimRes.hBC_2DimRes);
-                        sBarcode = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(PPointer);
+                        IntPtr pBarcodeText = Win32.GlobalLock((IntPtr) bcResult.sBC_2DimRes.hBC_2DimRes);
+                        sBarcode = System.Runtime.InteropServices.Marshal.PtrToStringAnsi(pBarcodeText);
                         Win32.GlobalUnlock((IntPtr) bcResult.sBC_2DimRes.hBC_2DimRes);
                     }
 
